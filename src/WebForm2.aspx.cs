@@ -45,7 +45,7 @@ namespace WebApplication1
         {
             List<Students> studentdata = new List<Students>();
             studentdata.Add(new Students() { name = "alex", studentID = "100001", address = "12,Elm st" });
-            studentdata.Add(new Students() { name = "sam", studentID = "10002", address = "40,Oak st" });
+            studentdata.Add(new Students() { name = "sam", studentID = "100002", address = "40,Oak st" });
             studentdata.Add(new Students() { name = "chris", studentID = "100003", address = "7,Pine st" });
             return studentdata;
         }
