@@ -51,12 +51,12 @@ namespace WebApplication1
         }
         List<divisions> headerrpt()
         {
-            List<divisions> headerrdata = new List<divisions>();
+            List<divisions> headerdata = new List<divisions>();
 
             // Parsing depends on the server's current culture; this string reads as the same date
             // under month-first or day-first order.
-            headerrdata.Add(new divisions() { year  = "2015",date=DateTime.Parse("05/05/2015"),_barcode="00007" });
-            return headerrdata;
+            headerdata.Add(new divisions() { year  = "2015",date=DateTime.Parse("05/05/2015"),_barcode="00007" });
+            return headerdata;
         }
 
         [Serializable]
